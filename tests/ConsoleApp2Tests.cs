@@ -27,6 +27,23 @@ namespace Tests
         }
 
         [Fact]
+        public void NeverPicksTheSnailsOwnCell()
+        {
+            string input = Bot.Turn(13, 13, 0, "", (13, 13, 5), (20, 13, 5));
+            Assert.Equal(new[] { "right", "20 13" }, Bot.Run("ConsoleApp2", input));
+        }
+
+        [Theory]
+        [InlineData(0, "", 0)]
+        [InlineData(5, "13 13", 5)]
+        public void HeadsForTheCornerWhenNothingElseIsLeft(int turn, string preset, int ownCell)
+        {
+            string[] output = Bot.Run("ConsoleApp2", Bot.Turn(13, 13, turn, preset, (13, 13, ownCell)));
+            Assert.Contains(output[0], new[] { "up", "left" });
+            Assert.Equal("0 0", output[1]);
+        }
+
+        [Fact]
         public void GoesAroundABlockedCell()
         {
             string[] output = Bot.Run("ConsoleApp2", Bot.Turn(13, 13, 0, "", (13, 10, 5), (13, 12, -1)));

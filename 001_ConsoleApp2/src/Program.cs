@@ -87,7 +87,7 @@ namespace ConsoleApp2
             if (target == start || target == new Vector2(0, 0) || board.nodes[target.x, target.y].defaultVal == 10)
             {
                 // Weighted centroid of the candidates: weight-0 cells count 5, weight-3 count 2,
-                // weight-4 count 1. With no candidates divide stays 0.
+                // weight-4 count 1. With no candidates divide stays 0 and the centroid stays (0,0).
                 int lastCost = 1000000;
                 int divide = 0;
                 foreach (Node node in targets)
@@ -108,12 +108,13 @@ namespace ConsoleApp2
                         test += node.position;
                     }
                 }
-                test /= divide;
+                if (divide > 0)
+                    test /= divide;
                 
 
                 // Lowest score wins, combining path cost, distance to the centroid, distance-based
                 // log terms, and fixed bonuses: 216 for weight-0, 81 for weight-3, 16 for
-                // weight-4.
+                // weight-4. The start cell is never picked, as a path to it has no step.
                 foreach (Node node in targets)
                 {
                     int cost = 0;
@@ -135,12 +136,15 @@ namespace ConsoleApp2
                     {
                         cost -= (int)Math.Pow(2, 4);
                     }
-                    if (cost < lastCost)
+                    if (cost < lastCost && node.position != start)
                     {
                         lastCost = cost;
                         target = node.position;
                     }
                 }
+                // Nothing else left to pick: head for (0,0), as on turn 0.
+                if (target == start)
+                    target = new Vector2(0, 0);
             }
 
             
