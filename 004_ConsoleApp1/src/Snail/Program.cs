@@ -64,29 +64,29 @@ namespace Snail
             if (t == "right")
             {
                 // The board is indexed [row, column], so y comes first; a cell value of -1 counts
-                // as a wall here.
-                if (l[y0, x0 + n] == -1)
+                // as a wall here, and so does a cell beyond the board.
+                if (x0 + n > 26 || l[y0, x0 + n] == -1)
                 { t = "up"; n++; return "up\n" + n + " " + t; }
                 else
                 { return "right\n" + n + " " + t; }
             }
             if (t == "left")
             {
-                if (l[y0, x0 - n] == -1)
+                if (x0 - n < 0 || l[y0, x0 - n] == -1)
                 { t = "down"; return "down\n" + n + " " + t; }
                 else
                 { return "left\n" + n + " " + t; }
             }
             if (t == "up")
             {
-                if (l[y0 - n, x0] == -1)
+                if (y0 - n < 0 || l[y0 - n, x0] == -1)
                 { t = "left"; return "left\n" + n + " " + t; }
                 else
                 { return "up\n" + n + " " + t; }
             }
             if (t == "down")
             {
-                if (l[y0 + n, x0] == -1)
+                if (y0 + n > 26 || l[y0 + n, x0] == -1)
                 { t = "right"; return "right\n" + n + " " + t; }
                 else
                 { return "down\n" + n + " " + t; }
