@@ -1,5 +1,4 @@
 using System;
-using System.CodeDom;
 
 namespace ConsoleApp1
 {
@@ -7,25 +6,25 @@ namespace ConsoleApp1
     {
         static void Main(string[] args)
         {
-            Random belranor = new Random();
+            Random random = new Random();
             // Next's upper bound is exclusive, so this yields 1 to 4, one per direction below;
-            // raising it to 5 would leave forstyle empty.
-            int return_var_of_belranor = belranor.Next(1, 5);
-            String forstyle = "";
-            if(return_var_of_belranor == 4){
-                forstyle = "right";
+            // raising it would sometimes leave move empty.
+            int direction = random.Next(1, 5);
+            String move = "";
+            if(direction == 4){
+                move = "right";
             }
-            if (return_var_of_belranor == 3){
-                forstyle = "left";
+            if (direction == 3){
+                move = "left";
             }
-            if (return_var_of_belranor == 2){
-                forstyle = "up";
+            if (direction == 2){
+                move = "up";
             }
-            if (return_var_of_belranor == 1){
-                forstyle = "down";
+            if (direction == 1){
+                move = "down";
             }
             // Embedded "\n" puts the greeting on its own line.
-            Console.Write(forstyle + "\nhi");
+            Console.Write(move + "\nhi");
 
         
         
