@@ -92,8 +92,6 @@ namespace SnailJarooBarghi
             if (x == 1 && msg == "dor")
                 return "up\ndor";
 
-            string AA = "right\nright";
-
             // At y 14 and below, "right"/"down2" sweep right and "left"/"down1" sweep left.
             // Hitting column 25 or 1 steps down and flips the direction through the numbered note.
             if (y >= 14)
@@ -160,7 +158,7 @@ namespace SnailJarooBarghi
             if (y >= 10 && y <= 14)
                 return "up\nup2";
 
-            return AA;
+            return "right\nright";
         }
 
         static void Main(string[] args)
