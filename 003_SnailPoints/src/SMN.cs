@@ -123,8 +123,6 @@ namespace SnailPoints
 			int x = brd.me.x;
 			int y = brd.me.y;
 			int[,] l = brd.l;
-			string msg = brd.msg;
-			int cycle = brd.cycle;
 			ResultWay[] res = new ResultWay[n+1];
 			for (int i = 1; i < res.Length; i++)
 			{
@@ -134,7 +132,7 @@ namespace SnailPoints
 				nBit(0, i, seq, l, x, y, ref tempCnt, ref temp);
 				// Score is points per step, so a 2-step path worth 6 (3.0) beats a 4-step path
 				// worth 10 (2.5).
-				res[i] = new ResultWay((double)tempCnt/(double)i, i, temp);
+				res[i] = new ResultWay((double)tempCnt/i, i, temp);
 			}
 
 			ResultWay max = new ResultWay(-1, 0, "error\nhi");

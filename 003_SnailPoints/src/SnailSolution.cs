@@ -36,7 +36,7 @@ namespace SnailPoints
 
 			for (int i = 1; i < ways.Length; i++)
 			{
-				ways[i].clac();
+				ways[i].calc();
 			}
 
 			double max = -1;

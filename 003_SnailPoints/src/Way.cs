@@ -25,7 +25,7 @@ namespace SnailPoints
 			msg = brd.msg;
 			cycle = brd.cycle;
 		}
-		public abstract void clac();
+		public abstract void calc();
 	}
 	
 	class Way1 : Way {
@@ -33,7 +33,7 @@ namespace SnailPoints
 		/// <summary>
 		/// Ways 1 to 4 score the single neighbour cell; its raw value is the score.
 		/// </summary>
-		public override void clac()
+		public override void calc()
 		{
 			if (l[y, x + 1] >= 0) result = new ResultWay(l[y, x + 1], 1, "right\nhi");
 		}
@@ -41,7 +41,7 @@ namespace SnailPoints
 	
 	class Way2 : Way {
 		public Way2(Board brd): base(brd){}
-		public override void clac()
+		public override void calc()
 		{
 			if (l[y+1, x] >= 0) result = new ResultWay(l[y+1, x], 1, "down\nhi");
 		}
@@ -49,7 +49,7 @@ namespace SnailPoints
 	
 	class Way3 : Way {
 		public Way3(Board brd): base(brd){}
-		public override void clac()
+		public override void calc()
 		{
 			if(l[y,x-1] >= 0) result = new ResultWay(l[y,x-1], 1, "left\nhi");
 		}
@@ -57,7 +57,7 @@ namespace SnailPoints
 	
 	class Way4 : Way {
 		public Way4(Board brd): base(brd){}
-		public override void clac()
+		public override void calc()
 		{
 			if(l[y-1,x] >= 0) result = new ResultWay(l[y-1,x], 1, "up\nhi");
 		}
@@ -69,7 +69,7 @@ namespace SnailPoints
 		/// Two-step paths score the sum of both cells, not the average, so they outrank one-step
 		/// paths of equal value per step.
 		/// </summary>
-		public override void clac()
+		public override void calc()
 		{
 			// Only the straight two-step paths check the board edge here.
 			if (y - 2 >= 0){
@@ -80,7 +80,7 @@ namespace SnailPoints
 	
 	class Way6 : Way {
 		public Way6(Board brd): base(brd){}
-		public override void clac()
+		public override void calc()
 		{
 			if (l[y - 1, x] >= 0 && l[y - 1, x + 1] >= 0) result = new ResultWay(l[y-1,x] + l[y-1, x+1], 2, "up\nhi");
 		}
@@ -88,7 +88,7 @@ namespace SnailPoints
 	
 	class Way7 : Way {
 		public Way7(Board brd): base(brd){}
-		public override void clac()
+		public override void calc()
 		{
 			if (l[y, x + 1] >= 0 && l[y - 1, x + 1] >= 0) result = new ResultWay(l[y,x + 1] + l[y-1,x+1], 2, "right\nhi");
 		}
@@ -96,7 +96,7 @@ namespace SnailPoints
 	
 	class Way8 : Way {
 		public Way8(Board brd): base(brd){}
-		public override void clac()
+		public override void calc()
 		{
 			if (x + 2 <= 26){
 				if (l[y, x + 1] >= 0 && l[y, x + 2] >= 0) result = new ResultWay(l[y,x+1]+l[y,x+2], 2, "right\nhi");
@@ -106,7 +106,7 @@ namespace SnailPoints
 	
 	class Way9 : Way {
 		public Way9(Board brd): base(brd){}
-		public override void clac()
+		public override void calc()
 		{
 			if (l[y, x + 1] >= 0 && l[y + 1, x + 1] >= 0) result = new ResultWay(l[y,x+1] + l[y+1,x+1], 2, "right\nhi");
 		}
@@ -114,7 +114,7 @@ namespace SnailPoints
 	
 	class Way10 : Way {
 		public Way10(Board brd): base(brd){}
-		public override void clac()
+		public override void calc()
 		{
 			if (l[y+1, x] >= 0 && l[y+1, x+1] >= 0) result = new ResultWay(l[y+1,x] + l[y+1,x+1], 2, "down\nhi");
 		}
@@ -122,7 +122,7 @@ namespace SnailPoints
 	
 	class Way11 : Way {
 		public Way11(Board brd): base(brd){}
-		public override void clac()
+		public override void calc()
 		{
 			if (y + 2 <= 26){
 				if(l[y+1, x] >= 0 && l[y+2, x] >= 0) result = new ResultWay(l[y+1,x]+l[y+2,x], 2, "down\nhi");
@@ -132,7 +132,7 @@ namespace SnailPoints
 	
 	class Way12 : Way {
 		public Way12(Board brd): base(brd){}
-		public override void clac()
+		public override void calc()
 		{
 			if (l[y+1, x] >= 0 && l[y+1, x-1] >= 0) result = new ResultWay(l[y+1,x] + l[y+1,x-1], 2, "down\nhi");
 		}
@@ -140,7 +140,7 @@ namespace SnailPoints
 	
 	class Way13 : Way {
 		public Way13(Board brd): base(brd){}
-		public override void clac()
+		public override void calc()
 		{
 			if (l[y, x-1] >= 0 && l[y+1, x-1] >= 0) result = new ResultWay(l[y,x-1] + l[y+1,x-1], 2, "left\nhi");
 		}
@@ -148,7 +148,7 @@ namespace SnailPoints
 	
 	class Way14 : Way {
 		public Way14(Board brd): base(brd){}
-		public override void clac()
+		public override void calc()
 		{
 			if (x-2 >= 0){
 				if(l[y, x-1] >= 0 && l[y, x-2] >= 0) result = new ResultWay(l[y,x-1] + l[y,x-2], 2, "left\nhi");
@@ -158,7 +158,7 @@ namespace SnailPoints
 	
 	class Way15 : Way {
 		public Way15(Board brd): base(brd){}
-		public override void clac()
+		public override void calc()
 		{
 			if (l[y, x-1] >= 0 && l[y-1, x-1] >= 0) result = new ResultWay(l[y,x-1] + l[y-1,x-1], 2, "left\nhi");
 		}
@@ -166,7 +166,7 @@ namespace SnailPoints
 	
 	class Way16 : Way {
 		public Way16(Board brd): base(brd){}
-		public override void clac()
+		public override void calc()
 		{
 			if (l[y-1, x] >= 0 && l[y-1, x-1] >= 0) result = new ResultWay(l[y-1,x] + l[y-1,x-1], 2, "up\nhi");
 		}
