@@ -55,7 +55,6 @@ namespace ConsoleApp2
                 }
             }
             nodes[start.x, start.y].cost = 0;
-            nodes[start.x, start.y].predecessor = nodes[start.x, start.y].predecessor;
 
             startNode = nodes[start.x, start.y];
             startNode.cost = 0;

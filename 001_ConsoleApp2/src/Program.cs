@@ -71,11 +71,7 @@ namespace ConsoleApp2
            
             board = new Graph(v, start);
             Vector2 target = new Vector2(0, 0);
-            System.Random rand = new System.Random();
-            System.Random rand2 = new System.Random();
 
-            List<Vector2> positions = new List<Vector2>();
-            
             // A nonzero line 2 supplies a preset target on line 3; otherwise the target stays
             // (0,0) and is chosen below.
             if (int.Parse(lines[2]) != 0)
