@@ -13,9 +13,6 @@ namespace Snail
     };
     class Program
     {
-        static Random rand = new Random();
-
-
         static private void input(out Info me, out Info enemy, out int cycle, out string msg, int[,] l)
         {
             //文件输入输出  
