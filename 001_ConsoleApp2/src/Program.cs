@@ -77,7 +77,7 @@ namespace ConsoleApp2
             if (int.Parse(lines[2]) != 0)
                 target = new Vector2(int.Parse(lines[3].Split(' ')[0]), int.Parse(lines[3].Split(' ')[1]));
 
-            Vector2 test = new Vector2(0, 0);
+            Vector2 centroid = new Vector2(0, 0);
             // A new target is picked when there is none, it is the start cell, or it is an
             // ordinary weight-10 cell.
             if (target == start || target == new Vector2(0, 0) || board.nodes[target.x, target.y].defaultVal == 10)
@@ -91,21 +91,21 @@ namespace ConsoleApp2
                     if (node.defaultVal == 0)
                     {
                         divide+=5;
-                        test += node.position*5;
+                        centroid += node.position*5;
                     }
                     if (node.defaultVal == 3)
                     {
                         divide+=2;
-                        test += node.position*2;
+                        centroid += node.position*2;
                     }
                     if (node.defaultVal == 4)
                     {
                         divide++;
-                        test += node.position;
+                        centroid += node.position;
                     }
                 }
                 if (divide > 0)
-                    test /= divide;
+                    centroid /= divide;
                 
 
                 // Lowest score wins, combining path cost, distance to the centroid, distance-based
@@ -115,7 +115,7 @@ namespace ConsoleApp2
                 {
                     int cost = 0;
                     cost += node.cost;
-                    cost += (int)Math.Pow((node.position - test).magnitude, 1);
+                    cost += (int)Math.Pow((node.position - centroid).magnitude, 1);
                     // At the start cell itself the magnitude is 0 and the log is negative infinity
                     // before the int cast.
                     cost += 50 * (int)Math.Log(0.1 * Math.Pow((node.position - start).magnitude, 2),Math.E);
